@@ -78,7 +78,7 @@ namespace VVSDirectUI
                 data[Convert.ToString(namevarlist[i].GetValue(to))] = valfield.GetValue(to);
                 // The reflected default is stored first and is then replaced by the host's
                 // LTScale, but only when the parent module name equals icad in any letter case.
-                if (Convert.ToString(namevarlist[i].GetValue(to)) == "BLTSCALEFACTOR")
+                if (Convert.ToString(namevarlist[i].GetValue(to)) == "VLTSCALEFACTOR")
                 {
                     if (iutility.GblVal.ParentModuleName.ToLower().Equals("icad"))
                     {
@@ -97,7 +97,7 @@ namespace VVSDirectUI
                             lts = new StringBuilder();
                             lts.Append("1");
                         }
-                        data["BLTSCALEFACTOR"] = lts.ToString();
+                        data["VLTSCALEFACTOR"] = lts.ToString();
                     }
                 }
 

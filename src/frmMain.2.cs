@@ -14,7 +14,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using iutility;
-using DotRas;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.ServiceModel.Description;
@@ -22,8 +21,6 @@ using Microsoft.Win32;
 using System.Management;
 using System.Collections;
 using System.ServiceModel.Channels;
-using Helper;
-using icondialog;
 using System.Xml.Serialization;
 
 namespace VVSDirectUI

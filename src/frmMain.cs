@@ -7,9 +7,6 @@
  * dataloaded marks tabs already filled and savedata holds their values. Helper methods report
  * installed memory, free space on the Windows drive, screen resolution and display scaling.
  */
-using IxdeRoVVS;
-using IxdeRoVVSStartUp;
-using TelmeLinManager;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -21,8 +18,6 @@ using System.Linq;
 using System.Security.Policy;
 using System.Windows.Forms;
 using viUtility = iutility;
-using VVSDirectUI.Properties;
-using SchemaMapping;
 namespace VVSDirectUI
 {
     public partial class frmMain : Form
@@ -500,7 +495,7 @@ namespace VVSDirectUI
             // When the combined key, lowercased, matches one of the listed control-system keys,
             // nothing is stored.
             if (savedatakey.ToLower() == "styr & regler 85"
-                || savedatakey.ToLower() == "styr & regler 86" || savedatakey.ToLower() == "styr & regler 86"
+                || savedatakey.ToLower() == "styr & regler 86" || savedatakey.ToLower() == "styr & regler 87"
                 || savedatakey.ToLower() == "styr & regler 88" || savedatakey.ToLower() == "styr & regler 89" || savedatakey.ToLower() == "styr & regler 810")
             {
                 return;
