@@ -1,8 +1,9 @@
 /*
  * The start of the add-in: the CAD program calls StartUp with its own name (acad, icad, zwcad or
- * bcad). The licence check runs first, and only when it allows are the saved settings applied and
- * the settings dialog opened. The class also hands the application status to the host and opens
- * the help document.
+ * bcad). The licence check runs first, and only when it allows does the start go on: for icad the
+ * saved copy (cproperties.config, icad's store) is applied, while acad, zwcad and bcad keep their
+ * settings in their own environment; then the settings dialog opens. The class also hands the
+ * application status to the host and opens the help document.
  */
 using System.Diagnostics;
 using iutility;
@@ -17,7 +18,8 @@ namespace VVSDirectUI
             Secure secure = new Secure();
             if (!secure.Algorithm(secure.GetPassword(GblVal.regPath), GblVal.regPath))
                 return;
-            SetDefaultSettingsBL.SetEnviroments();
+            if (GblVal.ParentModuleName.ToLower().Equals("icad"))
+                SetDefaultSettingsBL.SetEnviroments();
             ShowSettings();
         }
 
