@@ -31,6 +31,7 @@ namespace VVSDirectUI
            }
 
            catch { return null; }
+           finally { keyTest.Close(); }
        }
 
        /// <summary>
@@ -52,6 +53,7 @@ namespace VVSDirectUI
            }
 
            catch { return null; }
+           finally { key.Close(); }
 
        }
 
@@ -69,10 +71,10 @@ namespace VVSDirectUI
                // The value is stored as a 32-bit DWORD, so Value must be convertible to one;
                // otherwise SetValue throws and the write is skipped.
                key.SetValue(KeyName, Value, RegistryValueKind.DWord);
-               key.Close();
 
            }
            catch { return; }
+           finally { key.Close(); }
        }
 
        public static void WriteValue(RegistryKey regGroup, string subKey, string KeyName, object Value)
@@ -87,13 +89,13 @@ namespace VVSDirectUI
                // The registry kind is inferred from the value's type, e.g. a string becomes a
                // string value and an int becomes a DWORD.
                key.SetValue(KeyName, Value);
-               key.Close();
 
            }
            catch
            {
                return;
            }
+           finally { key.Close(); }
 
        }
 
@@ -106,7 +108,10 @@ namespace VVSDirectUI
                // other failure is swallowed.
                RegistryKey keyTest = key.OpenSubKey(subKey +"\\" + keyName);
                if (keyTest != null)
+               {
+                   keyTest.Close();
                    key.DeleteSubKeyTree(subKey +"\\" + keyName);
+               }
            }
            catch (Exception Ex)
            {
@@ -137,11 +142,11 @@ namespace VVSDirectUI
            try
            {
                string readkey = key1.GetValue(keyName).ToString();
-               key1.Close();
                return readkey;
            }
 
            catch { return null; }
+           finally { key1.Close(); }
 
        }
    }

@@ -196,7 +196,7 @@ namespace VVSDirectUI
             mScaleFactor.Append(vltscalefactorvalue);
             if (GblVal.ParentModuleName.ToLower().Equals("acad"))
             {
-                DLLWraper.InvokeacedSetVar("LTSCALE", Convert.ToDouble(vltscalefactorvalue));
+                DLLWraper.InvokeacedSetVar("LTSCALE", GblVal.ConvertToDouble(vltscalefactorvalue));
                 DLLWraper.InvokeacedSetEnv("VLTSCALEFACTOR", vltscalefactorvalue);
             }
             else if (GblVal.ParentModuleName.ToLower().Equals("icad") || GblVal.ParentModuleName.ToLower().Equals("zwcad") || GblVal.ParentModuleName.ToLower().Equals("bcad"))
@@ -301,8 +301,8 @@ namespace VVSDirectUI
             {
                 System.Text.StringBuilder mltscale = new System.Text.StringBuilder(1000);
                 DLLWraper.InvokeacedGetVar("LTScale", mltscale);
-                double lts = Convert.ToDouble(mltscale.ToString());
-                textsize = lts * Convert.ToDouble(Properties.HDTEXTVALUE);
+                double lts = GblVal.ConvertToDouble(mltscale.ToString());
+                textsize = lts * GblVal.ConvertToDouble(Properties.HDTEXTVALUE);
 
                 DLLWraper.InvokeacedSetVar("TEXTSIZE", textsize);
                 DLLWraper.InvokeacedSetEnv(Properties.COLTXTENV, data.GetStrParam("COLTXT"));

@@ -473,9 +473,9 @@ namespace VVSDirectUI
             data.Append(DataConverter.CtlsToDataMap(groupdefaults.Controls));
             data.Append(CtlsToDataMap(grouptext.Controls));
             data.Append(CtlsToDataMap(groupBoxlager.Controls));
-            // The profile name is the text after the first '-' in the form title, trimmed: a title
-            // "X - P" gives "P". A title without '-' makes [1] throw.
-            data["VPROFILE"] = this.Text.Split('-')[1].Trim();
+            // The profile name is all the text after the first '-' in the form title, trimmed: a
+            // title "X - P-2" gives "P-2". A title without '-' makes [1] throw.
+            data["VPROFILE"] = this.Text.Split(new[] { '-' }, 2)[1].Trim();
             // Only ritningmedLine gives "Line"; both other outcomes give "PLine", so PLine is the
             // fallback.
             data["RORTYP"] = ritningmedLine.Checked ? "Line" : ritningmedPLine.Checked ? "PLine" : "PLine";

@@ -434,6 +434,7 @@ namespace VVSDirectUI
                     system.Close();
                     btnok_Click(false, dlgsavehpd.FileName);
                 }
+                system.Dispose();
             }
         }
         /// <summary>
@@ -512,6 +513,7 @@ namespace VVSDirectUI
                     system.Close();
                     btnok_Click(false, ofn.file);
                 }
+                system.Dispose();
             }
         }
         #endregion

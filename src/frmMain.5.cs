@@ -488,7 +488,7 @@ namespace VVSDirectUI
                             }
                             else
                             {
-                                TEXTHOJD.Text = dsplFormat;
+                                TEXTHOJD.Text = dispNm;
                             }
                         }
                     }
@@ -534,7 +534,7 @@ namespace VVSDirectUI
                                 TEXTHOJD.DisplayMember = "DisplayMember";
                                 TEXTHOJD.ValueMember = "ValueMember";
 
-                                TEXTHOJD.Text = dsplFormat;
+                                TEXTHOJD.Text = dispNm;
                             }
                             else
                             {
@@ -607,11 +607,10 @@ namespace VVSDirectUI
                                     break;
                                 }
                             }
-                            var dsplFormat = "Texthöjd " + FND.txtLTSCALE.Text.Replace(".", ",") + " mm";
                             if (!isUpdate)
                             {
-                                // The new entry is stored under the name typed in the dialog, not
-                                // under the formatted "Texthöjd … mm" text.
+                                // The new entry is stored, and then selected, under the name typed
+                                // in the dialog, not under the formatted "Texthöjd … mm" text.
                                 DLLWraper.AddTextHeight(FND.txtDisplayName.Text, FND.txtLTSCALE.Text);
                                 texthgList = DLLWraper.GetTexHeightList();
                                 List<HeightItem> pDLLHeights = new List<HeightItem>();
@@ -626,13 +625,13 @@ namespace VVSDirectUI
                                 TEXTHOJD.DisplayMember = "DisplayMember";
                                 TEXTHOJD.ValueMember = "ValueMember";
 
-                                TEXTHOJD.Text = dsplFormat;
+                                TEXTHOJD.Text = FND.txtDisplayName.Text;
                             }
                             else
                             {
                                 // No new entry is needed. The label keeps the entered value but
                                 // stays hidden.
-                                TEXTHOJD.Text = dsplFormat;
+                                TEXTHOJD.Text = dispNm;
 
                                 lblTXTQuestion.Text = FND.txtLTSCALE.Text;
                                 lblTXTQuestion.Visible = false;

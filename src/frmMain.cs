@@ -276,6 +276,8 @@ namespace VVSDirectUI
             IntPtr hdc = g.GetHdc();
             int test2 = GetDeviceCaps(hdc, (int)DeviceCap.VERTRES);
             int test3 = GetDeviceCaps(hdc, (int)DeviceCap.HORZRES);
+            g.ReleaseHdc(hdc);
+            g.Dispose();
             return test3.ToString() + " x " + test2.ToString();
         }
 
@@ -297,6 +299,8 @@ namespace VVSDirectUI
                 // Index 90 is the same value as DeviceCap.DPI, the vertical pixels per logical
                 // inch, where 96 matches 100 percent.
                 int dpiY = GetDeviceCaps(desktop, 90);
+                g.ReleaseHdc(desktop);
+                g.Dispose();
                 // DESKTOPVERTRES & DESKTOPHORZRES are the resolutions we're interested in.
                 float ScreenScalingFactor = (float)PhysicalScreenHeight / (float)LogicalScreenHeight;
                 float ScreenScalingFactor2 = (float)PhysicalScreenWidth / (float)LogicalScreenWidth;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,17 +21,21 @@ namespace VVSDirectUI.Tests
             var data = new DataMap();
             data["LAGER5303"] = "Spr-5303";
             data["LAGER5300_V"] = "Spr-text";
-            data["VLTSCALEFACTOR"] = "20";
+            data["VLTSCALEFACTOR"] = "2.5";
             data["TEXTHOJD"] = "Texthöjd 2,5 mm";
             data["TEXTFONT"] = "ISOCPEUR";
             data["COLTXT"] = "3";
 
-            new SetEnvBL().SetEnv(data);
+            // Dotted numbers are applied under a comma-decimal culture too.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("sv-SE");
+            try { new SetEnvBL().SetEnv(data); }
+            finally { CultureInfo.CurrentCulture = culture; }
 
             Assert.Equal("Spr-5303", Env("5303"));
             Assert.Equal("Spr-text", Env("5300-V"));
-            Assert.Equal("20", CadHost.Host.GetVar("LTSCALE"));
-            Assert.Equal("50", CadHost.Host.GetVar("TEXTSIZE"));
+            Assert.Equal("2.5", CadHost.Host.GetVar("LTSCALE"));
+            Assert.Equal("6.25", CadHost.Host.GetVar("TEXTSIZE"));
             Assert.Equal("ISOCPEUR", CadHost.Host.GetVar("TEXTSTYLE"));
             Assert.Equal(host, Env("ParentModuleName"));
             string saved = Value(Path.Combine(dir, "cproperties.config"), "LAGER5303");
