@@ -1,5 +1,5 @@
 /*
- * Handles part of the plumbing settings form. It checks the text-marking percentage as it is
+ * Handles the field events of the plumbing settings form. It checks the text-marking percentage as it is
  * typed, opens dialogs for custom scale factors and text heights when "?" is picked, owner-draws
  * the text-height list, and copies values between controls and a DataMap, including WPF colour
  * pickers hosted in ElementHost controls. Several pieces of state are shared: GblVal.ViewModels
