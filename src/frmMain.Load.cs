@@ -60,20 +60,20 @@ namespace VVSDirectUI
             data = datadef.data;
             savedata = datadef.savedata;
           
-            var dmap = DLLWraper.GetTexHeightList();
-            List<iutility.HeightItem> templist = new List<HeightItem>();
+            DLLWraper.GetTexHeightList();
+            List<iutility.HeightItem> heightList = new List<HeightItem>();
             // The height list keeps built-in heights in their original order, then adds custom
             // heights sorted by numeric value. For example, custom values 3.5, 1.8 and 2.5 are
             // listed as 1.8, 2.5, 3.5. Two extra entries follow at the end: "?" and the
             // edit/delete entry.
-            var templistq = DLLWraper.currentHeightList.Where(v => v.IsCustom == false).ToList();
-            var templistz= DLLWraper.currentHeightList.Where(v=> v.IsCustom == true).OrderBy(v=> iutility.GblVal.ConvertToDoubleQ(v.ValueMember)).ToList();
-            templist.AddRange(templistq);
-            templist.AddRange(templistz);
-            templist.Add(new HeightItem { DisplayMember = "?", ValueMember = "?" });
-            templist.Add(new HeightItem { DisplayMember = "Redigera / Tabort", ValueMember = "10" });
+            var standardHeights = DLLWraper.currentHeightList.Where(v => v.IsCustom == false).ToList();
+            var customHeights = DLLWraper.currentHeightList.Where(v=> v.IsCustom == true).OrderBy(v=> iutility.GblVal.ConvertToDoubleQ(v.ValueMember)).ToList();
+            heightList.AddRange(standardHeights);
+            heightList.AddRange(customHeights);
+            heightList.Add(new HeightItem { DisplayMember = "?", ValueMember = "?" });
+            heightList.Add(new HeightItem { DisplayMember = "Redigera / Tabort", ValueMember = "10" });
             // ToList hands the combo its own copy of the assembled list as its data source.
-            TEXTHOJD.DataSource = templist.ToList<HeightItem>();
+            TEXTHOJD.DataSource = heightList.ToList<HeightItem>();
             TEXTHOJD.DisplayMember = "DisplayMember";
             TEXTHOJD.ValueMember = "ValueMember";
             TEXTFONT.Items.Clear();            
@@ -327,10 +327,10 @@ namespace VVSDirectUI
                                              //trigger subtabcontrols click event
                 if (ButtonToRestore != null && tabvvsdirekt.SelectedIndex == 1)
                 {
-                    var List = GetEventHandlerList();
+                    var handlers = GetEventHandlerList();
                     // The saved button's handler resets the sub-tab index to 0, so the saved sub
                     // tab can only be selected after that handler has run.
-                    List[ButtonToRestore.Name].Invoke(null, null);
+                    handlers[ButtonToRestore.Name].Invoke(null, null);
                     klasstabControl.SelectedIndex = Convert.ToInt32(data["VVS_SubTabControl"]);
                 }
 
@@ -351,19 +351,19 @@ namespace VVSDirectUI
         /// </summary>
         private Dictionary<string, Action<object, EventArgs>> GetEventHandlerList()
         {
-            Dictionary<string, Action<object, EventArgs>> List = new Dictionary<string, Action<object, EventArgs>>();
+            Dictionary<string, Action<object, EventArgs>> handlers = new Dictionary<string, Action<object, EventArgs>>();
 
-            List.Add("btnAvlopp", btnAvlopp_Click);
-            List.Add("btnTappvattensystem", btnTappvattensystem_Click);
-            List.Add("btnSprinklerSystem", btnSprinklerSystem_Click);
-            List.Add("btnGastryckluftSystem", btnGastryckluftSystem_Click);
-            List.Add("btnKylsystem", btnKylsystem_Click);
-            List.Add("btnVärmesystem", btnVärmesystem_Click);
-            List.Add("btnVentilationSystem", btnVentilationSystem_Click);
-            List.Add("btnStyrsystem", btnStyrsystem_Click);
-            List.Add("btnLinjetyper", btnLinjetyper_Click);
+            handlers.Add("btnAvlopp", btnAvlopp_Click);
+            handlers.Add("btnTappvattensystem", btnTappvattensystem_Click);
+            handlers.Add("btnSprinklerSystem", btnSprinklerSystem_Click);
+            handlers.Add("btnGastryckluftSystem", btnGastryckluftSystem_Click);
+            handlers.Add("btnKylsystem", btnKylsystem_Click);
+            handlers.Add("btnVärmesystem", btnVärmesystem_Click);
+            handlers.Add("btnVentilationSystem", btnVentilationSystem_Click);
+            handlers.Add("btnStyrsystem", btnStyrsystem_Click);
+            handlers.Add("btnLinjetyper", btnLinjetyper_Click);
 
-            return List;
+            return handlers;
         }
 
         
@@ -442,21 +442,21 @@ namespace VVSDirectUI
         {
             sprinkler_System1.SPRINKLERROTATE.Enabled = false;
         }
-        string vscalefactor = string.Empty; ;
+        string vltscalefactor = string.Empty;
             try
             {
                 // Trailing zeros are trimmed only when there is a decimal point, so "10" stays
                 // "10". With a point, "1.500" becomes "1.5" and "2.000" becomes "2".
                 if (VLTSCALEFACTOR.Text.Contains("."))
-                    vscalefactor = VLTSCALEFACTOR.Text.Trim().TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' });
-                else vscalefactor = VLTSCALEFACTOR.Text.Trim();
+                    vltscalefactor = VLTSCALEFACTOR.Text.Trim().TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' });
+                else vltscalefactor = VLTSCALEFACTOR.Text.Trim();
                 GblVal.AppendLog(VLTSCALEFACTOR.Text);
-                GblVal.AppendLog("checking" + vscalefactor);
+                GblVal.AppendLog("checking" + vltscalefactor);
             }
             catch (Exception ex2)
             {
                 // If reading or trimming the text throws, the line-type scale falls back to "1".
-                vscalefactor = "1";
+                vltscalefactor = "1";
             }
 
             // GblVal.Manual stays true only while the two OLD combos are set below and is cleared
@@ -470,15 +470,15 @@ namespace VVSDirectUI
             // A scale that is not among the preset items shows "?" in the combo and the real value
             // in the label beside it. For example, "1.5" with no such preset shows "?" and "=
             // 1.5".
-            if (!VLTSCALEFACTOROLD.Items.Contains(vscalefactor))
+            if (!VLTSCALEFACTOROLD.Items.Contains(vltscalefactor))
             {
                 VLTSCALEFACTOROLD.Text = "?";
-                lblLTSQuestion.Text = "= " + vscalefactor;
+                lblLTSQuestion.Text = "= " + vltscalefactor;
                 lblLTSQuestion.Visible = true;
             }
             else
             {
-                VLTSCALEFACTOROLD.Text = vscalefactor;
+                VLTSCALEFACTOROLD.Text = vltscalefactor;
                 lblLTSQuestion.Visible = false;
             }
 
@@ -539,7 +539,7 @@ namespace VVSDirectUI
         ShowTabs();
         setvisible(2);//enable tabs and keep selected one fixed
         SaveValues(klasstabControl.SelectedIndex);
-        // vvsklass and lastklass are set to the same value, as in every system handler shown.
+        // vvsklass and lastklass are set to the same value, as in the other system handlers.
         vvsklass = "Sprinkler";
         lastklass = "Sprinkler";
         klasstabControl.SelectedIndex = 0;

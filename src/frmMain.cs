@@ -239,10 +239,9 @@ namespace VVSDirectUI
         public string getAvailableRAM()
         {
             Microsoft.VisualBasic.Devices.ComputerInfo ci = new Microsoft.VisualBasic.Devices.ComputerInfo();
-            ulong mem = ulong.Parse(ci.TotalPhysicalMemory.ToString());
+            ulong mem = ci.TotalPhysicalMemory;
             int gb = (int)(mem / (1024 * 1024 * 1024)); 
-            string GB = (gb + " GB").ToString();
-            return GB;
+            return gb + " GB";
         }
         /// <summary>
         /// Reports the space free to the current user on the drive that holds the Windows folder,
@@ -254,9 +253,8 @@ namespace VVSDirectUI
             string drive = System.IO.Path.GetPathRoot(
                Environment.GetEnvironmentVariable("WINDIR"));
             DriveInfo di = new DriveInfo(drive);
-            Double tot = (Double)((di.AvailableFreeSpace * 1.0) / 1073741824);
-            string GB = (string.Format("{0:0.00}", tot) + " GB").ToString();
-            return GB;
+            Double freeGB = (di.AvailableFreeSpace * 1.0) / 1073741824;
+            return string.Format("{0:0.00}", freeGB) + " GB";
         }
         /// <summary>
         /// GDI GetDeviceCaps returns one capability of a device context, chosen by the index given
@@ -274,11 +272,11 @@ namespace VVSDirectUI
         {
             Graphics g = Graphics.FromHwnd(IntPtr.Zero);
             IntPtr hdc = g.GetHdc();
-            int test2 = GetDeviceCaps(hdc, (int)DeviceCap.VERTRES);
-            int test3 = GetDeviceCaps(hdc, (int)DeviceCap.HORZRES);
+            int verticalResolution = GetDeviceCaps(hdc, (int)DeviceCap.VERTRES);
+            int horizontalResolution = GetDeviceCaps(hdc, (int)DeviceCap.HORZRES);
             g.ReleaseHdc(hdc);
             g.Dispose();
-            return test3.ToString() + " x " + test2.ToString();
+            return horizontalResolution.ToString() + " x " + verticalResolution.ToString();
         }
 
         /// <summary>
@@ -296,26 +294,25 @@ namespace VVSDirectUI
 
                 int PhysicalScreenWidth = GetDeviceCaps(desktop, (int)DeviceCap.DESKTOPHORZRES);
                 int PhysicalScreenHeight = GetDeviceCaps(desktop, (int)DeviceCap.DESKTOPVERTRES);
-                // Index 90 is the same value as DeviceCap.DPI, the vertical pixels per logical
-                // inch, where 96 matches 100 percent.
-                int dpiY = GetDeviceCaps(desktop, 90);
+                // DPI is the vertical pixels per logical inch, where 96 matches 100 percent.
+                int dpiY = GetDeviceCaps(desktop, (int)DeviceCap.DPI);
                 g.ReleaseHdc(desktop);
                 g.Dispose();
                 // DESKTOPVERTRES & DESKTOPHORZRES are the resolutions we're interested in.
-                float ScreenScalingFactor = (float)PhysicalScreenHeight / (float)LogicalScreenHeight;
-                float ScreenScalingFactor2 = (float)PhysicalScreenWidth / (float)LogicalScreenWidth;
-                float ScreenScalingFactor3 = dpiY / 96f;
+                float HeightScalingFactor = (float)PhysicalScreenHeight / LogicalScreenHeight;
+                float WidthScalingFactor = (float)PhysicalScreenWidth / LogicalScreenWidth;
+                float DpiScalingFactor = dpiY / 96f;
                 // The height ratio is tried first: a physical height of 2160 against a logical
                 // 1440 gives 1.5. If it is not above 1, the DPI ratio is used, so 120 DPI gives
                 // 1.25. If neither is above 1, control falls through to return 1.
-                if (ScreenScalingFactor > 1)
+                if (HeightScalingFactor > 1)
                 {
-                    return ScreenScalingFactor;
+                    return HeightScalingFactor;
                 } else
                 {
-                    if (ScreenScalingFactor3 > 1)
+                    if (DpiScalingFactor > 1)
                     {
-                        return ScreenScalingFactor3;
+                        return DpiScalingFactor;
                     }
                        
                 }
@@ -505,11 +502,11 @@ namespace VVSDirectUI
                 return;
             }          
             if (dataloaded == null) return;
-            var savepath = dataloaded[savedatakey];
+            var loaded = dataloaded[savedatakey];
             viUtility.GblVal.pklass = key;
             // Only tabs that LoadValues has filled are stored, so a tab never shown gets no
             // savedata entry.
-            if (savepath != null && Convert.ToBoolean(savepath))
+            if (loaded != null && Convert.ToBoolean(loaded))
             {
                 if (index != 0)
                 {
