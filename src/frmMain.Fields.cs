@@ -41,12 +41,12 @@ namespace VVSDirectUI
                 // exception during the check also leaves the box empty and focused.
                 try
                 {
-                    int I = 1;
-                    if (int.TryParse(TEXTMARKERING.Text, out I))
+                    int percent = 1;
+                    if (int.TryParse(TEXTMARKERING.Text, out percent))
                     {
                         // The range check is inclusive: "0" and "100" pass, while "-1" and "101"
                         // are rejected.
-                        if (I < 0 || I > 100)
+                        if (percent < 0 || percent > 100)
                         {
                             MessageBox.Show("Invalid Textmarkering %. Please enter value between 0 and 100", GblVal.vvscaption);
                             TEXTMARKERING.Text = string.Empty;
@@ -120,12 +120,12 @@ namespace VVSDirectUI
             if (GblVal.Manual) return;
             if (VLTSCALEFACTOROLD.Text == "?")
             {
-                var vltscactval = string.Empty;
+                var vltscalefactor = string.Empty;
                 // Trailing zeros are trimmed only when the text has a decimal point. For example,
                 // "2.500" becomes "2.5" and "3.0" becomes "3", while "100" is left as is instead
                 // of being cut down to "1".
-                if (VLTSCALEFACTOR.Text.Contains(".")) vltscactval = VLTSCALEFACTOR.Text.Trim().TrimEnd('0').TrimEnd('.'); else vltscactval = VLTSCALEFACTOR.Text.Trim();
-                using (frmNewDialog FND = new frmNewDialog(vltscactval))
+                if (VLTSCALEFACTOR.Text.Contains(".")) vltscalefactor = VLTSCALEFACTOR.Text.Trim().TrimEnd('0').TrimEnd('.'); else vltscalefactor = VLTSCALEFACTOR.Text.Trim();
+                using (frmNewDialog FND = new frmNewDialog(vltscalefactor))
                 {
                     FND.TopMost = true;
                     FND.lblLTSCALE.Text = "Linjetypskalan";
@@ -171,10 +171,10 @@ namespace VVSDirectUI
             if (GblVal.Manual) return;
             if (VSCALEFACTOROLD.Text == "?")
             {
-                var overorskalefvaktor = string.Empty;
+                var vscalefactor = string.Empty;
                 // Same trimming rule: "1.50" becomes "1.5", while "50" is not changed.
-                if (VSCALEFACTOR.Text.Contains(".")) overorskalefvaktor = VSCALEFACTOR.Text.Trim().TrimEnd('0').TrimEnd('.'); else overorskalefvaktor = VSCALEFACTOR.Text.Trim();
-                using (frmNewDialog FND = new frmNewDialog(overorskalefvaktor))
+                if (VSCALEFACTOR.Text.Contains(".")) vscalefactor = VSCALEFACTOR.Text.Trim().TrimEnd('0').TrimEnd('.'); else vscalefactor = VSCALEFACTOR.Text.Trim();
+                using (frmNewDialog FND = new frmNewDialog(vscalefactor))
                 {
                     FND.TopMost = true;
                     FND.lblLTSCALE.Text = "Överordnad skalfaktor";
@@ -238,8 +238,8 @@ namespace VVSDirectUI
                     }
                     if (ctl is System.Windows.Forms.Integration.ElementHost && (((System.Windows.Forms.Integration.ElementHost)(ctl))).Child is MyWPFUserControl)
                     {
-                        var x = (MyWPFUserControl)((System.Windows.Forms.Integration.ElementHost)(ctl)).Child;
-                        var cx = x.ColorDataContext;
+                        var colorPicker = (MyWPFUserControl)((System.Windows.Forms.Integration.ElementHost)(ctl)).Child;
+                        var cx = colorPicker.ColorDataContext;
                         dm[nm.Replace("WPF", string.Empty)] = cx.ColorString.Replace("Color ", string.Empty);
 
                         // The dictionary is created on first use and then shared by every call to
@@ -291,8 +291,8 @@ namespace VVSDirectUI
                     {
                         try
                         {
-                            var x = (MyWPFUserControl)((System.Windows.Forms.Integration.ElementHost)(ctl)).Child;
-                            var cx = x.ColorDataContext;
+                            var colorPicker = (MyWPFUserControl)((System.Windows.Forms.Integration.ElementHost)(ctl)).Child;
+                            var cx = colorPicker.ColorDataContext;
                             // Id is the key without "WPF", the same key under which CtlsToDataMap
                             // stores the value. Change events therefore write back to the matching
                             // entry.
@@ -308,11 +308,11 @@ namespace VVSDirectUI
                             {
                                 if (GblVal.ViewModels.ContainsKey(nm))
                                 {
-                                    var vm = GblVal.ViewModels[nm];
+                                    var savedColors = GblVal.ViewModels[nm];
                                     // Colours saved from an earlier load are merged back by name.
                                     // Entries already in the list are skipped, and new ones go in
                                     // before the last entry, so that entry stays at the end.
-                                    foreach (var d in vm)
+                                    foreach (var d in savedColors)
                                     {
                                         if (!cx.MyAcadColors.Contains(d.Name))
                                             cx.MyAcadColors.Insert(cx.MyAcadColors.Count - 1, d);
@@ -435,8 +435,8 @@ namespace VVSDirectUI
             {
                 using (frmNewDialogHt FND = new frmNewDialogHt())
                 {
-                    var shDr = FND.ShowDialog();
-                    if (shDr == DialogResult.OK)
+                    var dialogResult = FND.ShowDialog();
+                    if (dialogResult == DialogResult.OK)
                     {
                         if (IsValidNumber("TEXTHOJD", FND.txtLTSCALE.Text))
                         {
@@ -460,10 +460,10 @@ namespace VVSDirectUI
 
                             // The display text uses a decimal comma. For example, "2.5" becomes
                             // "Texthöjd 2,5 mm".
-                            var dsplFormat = "Texthöjd " + FND.txtLTSCALE.Text.Replace(".", ",") + " mm";
+                            var displayText = "Texthöjd " + FND.txtLTSCALE.Text.Replace(".", ",") + " mm";
                             if (!isUpdate)
                             {
-                                DLLWraper.AddTextHeight(dsplFormat, FND.txtLTSCALE.Text);
+                                DLLWraper.AddTextHeight(displayText, FND.txtLTSCALE.Text);
                                 texthgList = DLLWraper.GetTexHeightList();
 
                                 // Builds the list in the order that DrawItem's separator lines
@@ -484,7 +484,7 @@ namespace VVSDirectUI
 
                                 // Setting Text after rebinding selects the entry whose display
                                 // text matches. The new entry was stored under that same text.
-                                TEXTHOJD.Text = dsplFormat;
+                                TEXTHOJD.Text = displayText;
                             }
                             else
                             {
@@ -492,7 +492,7 @@ namespace VVSDirectUI
                             }
                         }
                     }
-                    else if (shDr == DialogResult.Retry)
+                    else if (dialogResult == DialogResult.Retry)
                     {
                         // Retry means the height chosen in the dialog's own BTEXTHOJD list is
                         // being edited. It is found by display name, ignoring case.
@@ -502,7 +502,7 @@ namespace VVSDirectUI
                             var dispNm = string.Empty;
                             var valMem = string.Empty;
                             var isUpdate = false;
-                            var dsplFormat = "Texthöjd " + FND.txtLTSCALE.Text.Replace(".", ",") + " mm";
+                            var displayText = "Texthöjd " + FND.txtLTSCALE.Text.Replace(".", ",") + " mm";
 
                             foreach (var k in texthgList.Keys)
                             {
@@ -538,7 +538,7 @@ namespace VVSDirectUI
                             }
                             else
                             {
-                                TEXTHOJD.Text = dsplFormat;
+                                TEXTHOJD.Text = displayText;
                             }
                         }
                     }
@@ -566,7 +566,6 @@ namespace VVSDirectUI
             }
             else if (TEXTHOJD.Text == "?")
             {
-                var dialogText = string.Empty;
                 var texthgList = DLLWraper.GetTexHeightList();
                 var dispNm = string.Empty;
                 var valMem = string.Empty;
@@ -659,9 +658,9 @@ namespace VVSDirectUI
         /// </summary>
         private void TEXTHOJD_Enter(object sender, EventArgs e)
         {
-            var sndr = sender as ComboBox;
-            if (sndr == null) return;
-            previousTextHeight = ((HeightItem)sndr.SelectedItem).DisplayMember;
+            var comboBox = sender as ComboBox;
+            if (comboBox == null) return;
+            previousTextHeight = ((HeightItem)comboBox.SelectedItem).DisplayMember;
         }
 
         /// <summary>

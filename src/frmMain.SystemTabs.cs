@@ -233,8 +233,8 @@ namespace VVSDirectUI
                     SetVisibleLayColD(false);
                     SetVisibleSysColC(false);
                     break;
-                // Index 8 is the only case that shows SysLTR, LayDetD and LayColD; no button in
-                // this code passes it.
+                // Index 8 (KNX, passed by btnKNXSystem_Click) is the only case that shows SysLTR,
+                // LayDetD and LayColD.
                 case 8:
                     knx1.Visible = true;
                     SetVisibleSysLTW(true);
@@ -665,8 +665,6 @@ namespace VVSDirectUI
         /// </summary>
         public static bool IsValidNumber(string variable, string value)
         {
-            string pattern = @"^[0-9]\d*(\.\d+)?$"; //480.3358501236
-            double temp = 0.0;
             bool isvalid = false;
             try
             {
