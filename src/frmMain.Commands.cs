@@ -553,26 +553,26 @@ namespace VVSDirectUI
                 doc.XmlResolver = null;
                 doc.Load(dlgopenhpd.FileName);
 
-                XmlNodeList xmlnodeoflicense = doc.GetElementsByTagName("APPLICATION");
-                XmlNodeList xmlnodeoflicense1 = doc.GetElementsByTagName("CustomSettings");
-                XmlNodeList xmlnodeoflicense3 = doc.GetElementsByTagName("LineTypes");
-                XmlNodeList xmlnodeoflicense4 = doc.GetElementsByTagName("appSettings");
+                XmlNodeList applicationNodes = doc.GetElementsByTagName("APPLICATION");
+                XmlNodeList customSettingsNodes = doc.GetElementsByTagName("CustomSettings");
+                XmlNodeList lineTypesNodes = doc.GetElementsByTagName("LineTypes");
+                XmlNodeList appSettingsNodes = doc.GetElementsByTagName("appSettings");
 
                 // The file is rejected if it has any CustomSettings, LineTypes or appSettings
                 // element, so an accepted file has none of the three.
-                if (!(xmlnodeoflicense1.Count == 0 && xmlnodeoflicense3.Count == 0) || xmlnodeoflicense4.Count != 0)
+                if (!(customSettingsNodes.Count == 0 && lineTypesNodes.Count == 0) || appSettingsNodes.Count != 0)
                 {
                     MessageBox.Show("Ni har valt felaktig inställningsfil. Välj en inställningsfil avsedd för " + GblVal.vvscaption + " för att aktivera inställningar.");
                     return;
                 }
-                else if (xmlnodeoflicense.Count == 0)
+                else if (applicationNodes.Count == 0)
                 {
                     MessageBox.Show("Felaktig fil för " + GblVal.vvscaption, GblVal.productname);
                     return;
                 }
                 // Only the first APPLICATION element is checked, and its VALUE attribute must be
                 // present.
-                XmlAttribute xatt = xmlnodeoflicense[0].Attributes["VALUE"];
+                XmlAttribute xatt = applicationNodes[0].Attributes["VALUE"];
 
                 if (xatt == null)
                 {
@@ -639,22 +639,22 @@ namespace VVSDirectUI
                 doc.XmlResolver = null;
                 doc.Load(ofn.file);
 
-                XmlNodeList xmlnodeoflicense = doc.GetElementsByTagName("APPLICATION");
-                XmlNodeList xmlnodeoflicense1 = doc.GetElementsByTagName("CustomSettings");
-                XmlNodeList xmlnodeoflicense3 = doc.GetElementsByTagName("LineTypes");
-                XmlNodeList xmlnodeoflicense4 = doc.GetElementsByTagName("appSettings");
+                XmlNodeList applicationNodes = doc.GetElementsByTagName("APPLICATION");
+                XmlNodeList customSettingsNodes = doc.GetElementsByTagName("CustomSettings");
+                XmlNodeList lineTypesNodes = doc.GetElementsByTagName("LineTypes");
+                XmlNodeList appSettingsNodes = doc.GetElementsByTagName("appSettings");
 
-                if (!(xmlnodeoflicense1.Count == 0 && xmlnodeoflicense3.Count == 0) || xmlnodeoflicense4.Count != 0)
+                if (!(customSettingsNodes.Count == 0 && lineTypesNodes.Count == 0) || appSettingsNodes.Count != 0)
                 {
                     MessageBox.Show("Ni har valt felaktig inställningsfil. Välj en inställningsfil avsedd för " + GblVal.vvscaption + " för att aktivera inställningar.");
                     return;
                 }
-                else if (xmlnodeoflicense.Count == 0)
+                else if (applicationNodes.Count == 0)
                 {
                     MessageBox.Show("Felaktig fil för " + GblVal.vvscaption, GblVal.productname);
                     return;
                 }
-                XmlAttribute xatt = xmlnodeoflicense[0].Attributes["VALUE"];
+                XmlAttribute xatt = applicationNodes[0].Attributes["VALUE"];
 
                 if (xatt == null)
                 {
@@ -729,9 +729,7 @@ namespace VVSDirectUI
         /// </summary>
         private void Loadiso13567Values(string cfilename)
         {
-            string appsettingpath = cfilename;
-
-            iutility.Properties.Load(appsettingpath);
+            iutility.Properties.Load(cfilename);
 
             // Hämta sparade värden
             DataList = new PropertiesBL();
@@ -785,13 +783,11 @@ namespace VVSDirectUI
 
             // Keys are matched without regard to case, and each add element is expected to have a
             // key attribute. The first match wins.
-            var _nodes = doc.GetElementsByTagName("add").Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "compiledate");
-            XmlNode node = _nodes.FirstOrDefault();
-            var _nodes1 = doc.GetElementsByTagName("add").Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "version");
-            XmlNode node1 = _nodes1.FirstOrDefault();
+            XmlNode compileDateNode = doc.GetElementsByTagName("add").Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "compiledate").FirstOrDefault();
+            XmlNode versionNode = doc.GetElementsByTagName("add").Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "version").FirstOrDefault();
 
-            string datum = node.Attributes["value"].Value;
-            string version = node1.Attributes["value"].Value;
+            string datum = compileDateNode.Attributes["value"].Value;
+            string version = versionNode.Attributes["value"].Value;
 
             // if the Registered value exists then
             if (rk.GetValue("Registered") != null)
