@@ -50,26 +50,26 @@ namespace VVSDirectUI
             doc.XmlResolver = null;
             // A saved settings file in the application folder. It is also the only source of
             // values for icad.
-            FileInfo FI_userStyleConfig = new FileInfo(GblVal.AppPath + "\\cproperties.config");
+            FileInfo savedConfigFile = new FileInfo(GblVal.AppPath + "\\cproperties.config");
             bool issavedconfig = false;
-            if (FI_userStyleConfig.Exists)
+            if (savedConfigFile.Exists)
             {
                 issavedconfig = true;
-                doc.Load(FI_userStyleConfig.FullName);
+                doc.Load(savedConfigFile.FullName);
                 // The KNX entries are missing unless some KNX1 element has an ENV of laydetd581,
                 // compared case-insensitively.
                 var nlist = doc.GetElementsByTagName("KNX1");
-                bool flg = false;
+                bool hasKnxEntry = false;
                 for (int i = 0; i < nlist.Count; i++)
                 {
-                    string cstylename = nlist.Item(i).Attributes["ENV"].Value;
-                    if (cstylename.ToLower() == "laydetd581")
+                    string envName = nlist.Item(i).Attributes["ENV"].Value;
+                    if (envName.ToLower() == "laydetd581")
                     {
-                        flg = true;
+                        hasKnxEntry = true;
                         break;
                     }
                 }
-                if (!flg)
+                if (!hasKnxEntry)
                 {
                     XmlDocument idoc = new XmlDocument();
                     idoc.XmlResolver = null;
@@ -111,17 +111,17 @@ namespace VVSDirectUI
             {
                 doc.Load(configfilename);
                 var nlist = doc.GetElementsByTagName("KNX1");
-                bool flg = false;
+                bool hasKnxEntry = false;
                 for (int i = 0; i < nlist.Count; i++)
                 {
-                    string cstylename = nlist.Item(i).Attributes["ENV"].Value;
-                    if (cstylename.ToLower() == "laydetd581")
+                    string envName = nlist.Item(i).Attributes["ENV"].Value;
+                    if (envName.ToLower() == "laydetd581")
                     {
-                        flg = true;
+                        hasKnxEntry = true;
                         break;
                     }
                 }
-                if (!flg)
+                if (!hasKnxEntry)
                 {
                     XmlDocument idoc = new XmlDocument();
                     idoc.XmlResolver = null;
@@ -168,12 +168,12 @@ namespace VVSDirectUI
                 {
                     if (configfilename != string.Empty)
                     {
-                        XmlNode c_Parent = doc.GetElementsByTagName("configuration")[0];
+                        XmlNode configurationNode = doc.GetElementsByTagName("configuration")[0];
                         // Takes the first configuration child whose ENV equals the setting name
                         // exactly. If none matches, the null result throws, and the catch leaves
                         // sb empty.
-                        var _ChildNodes = c_Parent.ChildNodes.Cast<XmlNode>().Where(n => n.Attributes != null).Where(n => n.Attributes["ENV"] != null && n.Attributes["ENV"].Value == Convert.ToString(fields[i].GetValue(to))).FirstOrDefault();
-                        sb.Append(_ChildNodes.Attributes["VALUE"].Value);
+                        var matchingNode = configurationNode.ChildNodes.Cast<XmlNode>().Where(n => n.Attributes != null).Where(n => n.Attributes["ENV"] != null && n.Attributes["ENV"].Value == Convert.ToString(fields[i].GetValue(to))).FirstOrDefault();
+                        sb.Append(matchingNode.Attributes["VALUE"].Value);
                     }
                     else if (GblVal.ParentModuleName.ToLower().Equals("acad"))
                     {
@@ -213,9 +213,9 @@ namespace VVSDirectUI
                         // setting stays empty.
                         if (issavedconfig)
                         {
-                            XmlNode c_Parent = doc.GetElementsByTagName("configuration")[0];
-                            XmlNode _ChildNodes = c_Parent.ChildNodes.Cast<XmlNode>().Where(n => n.Attributes != null).Where(n => n.Attributes["ENV"] != null && n.Attributes["ENV"].Value == Convert.ToString(fields[i].GetValue(to))).FirstOrDefault();
-                            sb.Append(_ChildNodes.Attributes["VALUE"].Value);
+                            XmlNode configurationNode = doc.GetElementsByTagName("configuration")[0];
+                            XmlNode matchingNode = configurationNode.ChildNodes.Cast<XmlNode>().Where(n => n.Attributes != null).Where(n => n.Attributes["ENV"] != null && n.Attributes["ENV"].Value == Convert.ToString(fields[i].GetValue(to))).FirstOrDefault();
+                            sb.Append(matchingNode.Attributes["VALUE"].Value);
                         }
                     }
                 }
@@ -227,30 +227,30 @@ namespace VVSDirectUI
                 data[Convert.ToString(fields[i].GetValue(to))] = sb.ToString();
                 // Pairs fields by stripping ENV from the env field's name and appending value,
                 // compared case-insensitively; FooENV pairs with FooValue.
-                FieldInfo[] castarr = valuefields.Where(field => field.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")).ToArray();
+                FieldInfo[] matchingValueFields = valuefields.Where(field => field.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")).ToArray();
                 // A second match stops the whole load with a message. Later fields are then left
                 // unassigned and savedata is not rebuilt.
-                if (castarr.Length > 1)
+                if (matchingValueFields.Length > 1)
                 {
                     MessageBox.Show("sequenc contains multiple elements " + variablename,GblVal.productname);
                     return;
                 }
-                FieldInfo valuetyp = castarr.FirstOrDefault();
+                FieldInfo valueField = matchingValueFields.FirstOrDefault();
                 // These two settings are stored as bool. Text that bool.Parse rejects, including
                 // the empty text from a failed lookup, becomes false.
                 if ((Convert.ToString(fields[i].GetValue(to))).ToUpper() == "RADIOROTATEON" || (Convert.ToString(fields[i].GetValue(to))).ToUpper() == "RADIOROTATEOFF")
                 {
                     try
                     {
-                        valuetyp.SetValue(to, bool.Parse(sb.ToString()));
+                        valueField.SetValue(to, bool.Parse(sb.ToString()));
                     }
                     catch (Exception)
-                    { valuetyp.SetValue(to, false); }
+                    { valueField.SetValue(to, false); }
                 }
                 else
                 {
                     // Every other setting keeps its raw text.
-                    valuetyp.SetValue(to, sb.ToString());
+                    valueField.SetValue(to, sb.ToString());
                 }
             }
 
@@ -259,11 +259,11 @@ namespace VVSDirectUI
             {
                 try
                 {
-                    StringBuilder dcl_version = new StringBuilder(1000);
+                    StringBuilder ltscale = new StringBuilder(1000);
                     // The drawing's LTSCALE system variable is read and stored under
                     // VLTSCALEFACTOR. On failure the key is left unset.
-                    DLLWraper.InvokeacedGetVar("LTSCALE", dcl_version);
-                    data["VLTSCALEFACTOR"] = dcl_version.ToString();
+                    DLLWraper.InvokeacedGetVar("LTSCALE", ltscale);
+                    data["VLTSCALEFACTOR"] = ltscale.ToString();
                 }
                 catch (Exception)
                 { }
@@ -274,28 +274,28 @@ namespace VVSDirectUI
             {
                 try
                 {
-                    StringBuilder dcl_version = new StringBuilder(1000);
-                    DLLWraper.Invokesds_GetVar("LTSCALE", dcl_version);
-                    data["VLTSCALEFACTOR"] = dcl_version.ToString();
+                    StringBuilder ltscale = new StringBuilder(1000);
+                    DLLWraper.Invokesds_GetVar("LTSCALE", ltscale);
+                    data["VLTSCALEFACTOR"] = ltscale.ToString();
                 }
                 catch (Exception)
                 { }
             }
             else if (GblVal.ParentModuleName.ToLower().Equals("icad"))
             {
-                StringBuilder dcl_version = new StringBuilder(1000);
+                StringBuilder ltscale = new StringBuilder(1000);
                 try
                 {
-                    DLLWraper.Invokesds_GetVar("LTScale", dcl_version);
+                    DLLWraper.Invokesds_GetVar("LTScale", ltscale);
                 }
                 catch (Exception)
                 {
                     // Only the icad branch reports a failed call, and it then falls back to a
                     // scale of 1.
                     MessageBox.Show("CAD Application Not Found", GblVal.productname);
-                    dcl_version = new StringBuilder(1000); dcl_version.Append("1");
+                    ltscale = new StringBuilder(1000); ltscale.Append("1");
                 }
-                data["VLTSCALEFACTOR"] = dcl_version.ToString();
+                data["VLTSCALEFACTOR"] = ltscale.ToString();
             }
             List<string> lststyle = new List<string>();
             // StyleList is always an empty array.
@@ -304,14 +304,14 @@ namespace VVSDirectUI
             // Only the last space-separated word of each tab name goes into setting names, so
             // "Styr & Regler 8" contributes 8.
             string[] arrtab = { "Avlopp 51", "Tappvatten 52", "Sprinkler 53", "Gas/Tryckluft 54", "Kyla 55", "Värme 56", "Ventilation 57", "Styr & Regler 8", "KNX 58" };
-            string[] arrappduct = { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" };
+            string[] arrslot = { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" };
             for (int j = 0; j < arrtab.Length; j++)
             {
-                for (int k = 0; k < arrappduct.Length; k++)
+                for (int k = 0; k < arrslot.Length; k++)
                 {
                     // Ten setting names per tab and slot. For tab "Kyla 55" and slot "3" they run
                     // from SysName553 and LayCol553 through SysColC553.
-                    string[] tabtext = { "SysName" + arrtab[j].Split(' ').Last() + arrappduct[k], "LayCol" + arrtab[j].Split(' ').Last() + arrappduct[k], "SysCol" + arrtab[j].Split(' ').Last() + arrappduct[k], "LayLT" + arrtab[j].Split(' ').Last() + arrappduct[k], "SysLT" + arrtab[j].Split(' ').Last() + arrappduct[k], "SysLTW" + arrtab[j].Split(' ').Last() + arrappduct[k], "SysLTR" + arrtab[j].Split(' ').Last() + arrappduct[k], "LayDetD" + arrtab[j].Split(' ').Last() + arrappduct[k], "LayColD" + arrtab[j].Split(' ').Last() + arrappduct[k], "SysColC" + arrtab[j].Split(' ').Last() + arrappduct[k] };
+                    string[] tabtext = { "SysName" + arrtab[j].Split(' ').Last() + arrslot[k], "LayCol" + arrtab[j].Split(' ').Last() + arrslot[k], "SysCol" + arrtab[j].Split(' ').Last() + arrslot[k], "LayLT" + arrtab[j].Split(' ').Last() + arrslot[k], "SysLT" + arrtab[j].Split(' ').Last() + arrslot[k], "SysLTW" + arrtab[j].Split(' ').Last() + arrslot[k], "SysLTR" + arrtab[j].Split(' ').Last() + arrslot[k], "LayDetD" + arrtab[j].Split(' ').Last() + arrslot[k], "LayColD" + arrtab[j].Split(' ').Last() + arrslot[k], "SysColC" + arrtab[j].Split(' ').Last() + arrslot[k] };
                     // Keeps the env fields whose setting name equals one of those ten names. Names
                     // that no field holds are simply absent from the slot's map.
                     var tabfields = fields.Where(field => tabtext.Contains(field.GetValue(to))).ToArray();
@@ -321,13 +321,13 @@ namespace VVSDirectUI
                         string variablename = tabfields[i].Name;
                         // Same stem pairing as above, but SingleOrDefault throws if the stem
                         // matches more than one value field.
-                        FieldInfo valuetyp = valuefields.Where(f => f.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")).SingleOrDefault();
+                        FieldInfo valueField = valuefields.Where(f => f.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")).SingleOrDefault();
                         // Sends the value just assigned, so the two radio settings are saved as
                         // bool and all others as text.
-                        datasend[Convert.ToString(tabfields[i].GetValue(to))] = valuetyp.GetValue(to);
+                        datasend[Convert.ToString(tabfields[i].GetValue(to))] = valueField.GetValue(to);
                     }
                     // One entry per tab and slot, 9 tabs by 10 slots, giving 90 keys in all.
-                    savedata[arrtab[j] + arrappduct[k]] = datasend;
+                    savedata[arrtab[j] + arrslot[k]] = datasend;
                 }
             }
         }

@@ -49,8 +49,8 @@ namespace VVSDirectUI
         /// </summary>
         private void GetisoPropertyList(object to) //Collect all iso data from properties file
         {
-            Type typafobject = to.GetType();
-            FieldInfo[] fields = typafobject.GetFields(BindingFlags.Public | BindingFlags.Static);
+            Type type = to.GetType();
+            FieldInfo[] fields = type.GetFields(BindingFlags.Public | BindingFlags.Static);
             var namevarlist = fields.Where(field => field.Name.ToLower().EndsWith("env")).ToArray();
             var valvarlist = fields.Where(field => field.Name.ToLower().EndsWith("value")).ToArray();
             for (int i = 0; i < namevarlist.Length; i++)
@@ -67,8 +67,8 @@ namespace VVSDirectUI
 
         private void GetPropertyList(object to) //Collect all data from properties file
         {
-            Type typafobject = to.GetType();
-            FieldInfo[] fields = typafobject.GetFields(BindingFlags.Public | BindingFlags.Static);
+            Type type = to.GetType();
+            FieldInfo[] fields = type.GetFields(BindingFlags.Public | BindingFlags.Static);
             var namevarlist = fields.Where(field => field.Name.ToLower().EndsWith("env")).ToArray();
             var valvarlist = fields.Where(field => field.Name.ToLower().EndsWith("value")).ToArray();
             for (int i = 0; i < namevarlist.Length; i++)
@@ -104,32 +104,31 @@ namespace VVSDirectUI
 
             }
             savedata = new System.Collections.Hashtable();
-            string[] spannames = new string[] { "Avlopp 51", "Tappvatten 52" , "Sprinkler 53", "Gas/Tryckluft 54", "Kyla 55", "Värme 56", "Ventilation 57", "Styr & Regler 8", "KNX 58" };
+            string[] tabnames = new string[] { "Avlopp 51", "Tappvatten 52" , "Sprinkler 53", "Gas/Tryckluft 54", "Kyla 55", "Värme 56", "Ventilation 57", "Styr & Regler 8", "KNX 58" };
             string[] numbers = new string[] { "1", "2", "3", "4", "5", "6", "7", "8","9","10" };
             // Nine systems by ten numbers give 90 groups, and every group is created even when it
             // ends up empty.
-            for (int j = 0; j < spannames.Length; j++)
+            for (int j = 0; j < tabnames.Length; j++)
             {
                 for (int k = 0; k < numbers.Length; k++)
                 {
-                    string name = spannames[j];
-                    string identifier = string.Empty;
+                    string name = tabnames[j];
                     // The identifier is the last space-separated token plus the number, e.g.
                     // "Avlopp 51" and "3" give "513", so the keys become SysName513, LayCol513 and
                     // so on.
-                    identifier = name.Split(' ').Last() + numbers[k];
+                    string identifier = name.Split(' ').Last() + numbers[k];
                     string[] tabtext = new string[] { "SysName" + identifier, "LayCol" + identifier, "SysCol" + identifier, "LayLT" + identifier,"SysLT" + identifier,"SysLTW" + identifier,"SysLTR" + identifier,"LayDetD" + identifier,"LayColD" + identifier,"SysColC" + identifier };
                     // Only ENV fields whose value is one of the ten group keys are kept, so a key
                     // with no such field is absent from the inner map.
-                    var namevarlist1 = namevarlist.Where(field => tabtext.Contains(field.GetValue(to))).ToArray();
-                    iutility.DataMap innerhash = new iutility.DataMap();
-                    for (int l = 0; l < namevarlist1.Length; l++)
+                    var groupEnvFields = namevarlist.Where(field => tabtext.Contains(field.GetValue(to))).ToArray();
+                    iutility.DataMap groupMap = new iutility.DataMap();
+                    for (int l = 0; l < groupEnvFields.Length; l++)
                     {
-                        string variablename = namevarlist1[l].Name;
+                        string variablename = groupEnvFields[l].Name;
                         var valfield = valvarlist.Where(f => f.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")).SingleOrDefault();
-                        innerhash[Convert.ToString(namevarlist1[l].GetValue(to))] = valfield.GetValue(to);
+                        groupMap[Convert.ToString(groupEnvFields[l].GetValue(to))] = valfield.GetValue(to);
                     }
-                    savedata[name + numbers[k]] = innerhash;
+                    savedata[name + numbers[k]] = groupMap;
                 }
             }
             

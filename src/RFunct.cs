@@ -18,7 +18,6 @@ namespace VVSDirectUI
        /// </summary>
        public static string[] ReadSubKeys(RegistryKey regGroup,string subKey)
        {
-           RegistryKey K1 = regGroup;
            RegistryKey keyTest = regGroup.OpenSubKey(subKey);
            if (keyTest == null)
            {
@@ -141,8 +140,7 @@ namespace VVSDirectUI
            }
            try
            {
-               string readkey = key1.GetValue(keyName).ToString();
-               return readkey;
+               return key1.GetValue(keyName).ToString();
            }
 
            catch { return null; }

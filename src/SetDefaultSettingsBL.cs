@@ -12,20 +12,19 @@ namespace VVSDirectUI
         public static void SetEnviroments()
         {
             
-            string strGenPath = iutility.GblVal.AppPath+"\\cproperties.config";
-            if (!File.Exists(strGenPath))
+            string configPath = iutility.GblVal.AppPath+"\\cproperties.config";
+            if (!File.Exists(configPath))
                 return;
-            iutility.Properties.Load(strGenPath);
+            iutility.Properties.Load(configPath);
             PropertiesBL prop = new PropertiesBL();
             prop.LoadPropertyList();
-            DataMap dataMapThis = prop.data;
-            System.Collections.Hashtable hashPath = prop.savedata;
-            SetEnvBL setEnvUI = new SetEnvBL();
-            setEnvUI.SetEnv(dataMapThis);
-            foreach (System.Collections.DictionaryEntry i in hashPath)
+            System.Collections.Hashtable savedata = prop.savedata;
+            SetEnvBL setEnvBL = new SetEnvBL();
+            setEnvBL.SetEnv(prop.data);
+            foreach (System.Collections.DictionaryEntry entry in savedata)
             {
-                DataMap resetDataMap = (DataMap)i.Value;
-                setEnvUI.SetEnv(resetDataMap);
+                DataMap resetDataMap = (DataMap)entry.Value;
+                setEnvBL.SetEnv(resetDataMap);
             } 
         }
     }

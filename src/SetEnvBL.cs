@@ -65,8 +65,8 @@ namespace VVSDirectUI
             // ending in VALUE hold current settings, paired by prefix (COLTXTENV with
             // COLTXTVALUE).
             FieldInfo[] fields = myType.GetFields(BindingFlags.Static | BindingFlags.Public);
-            FieldInfo[] envs = fields.Where((global::System.Reflection.FieldInfo field) => field.Name.ToLower().EndsWith("env")).ToArray();
-            FieldInfo[] values = fields.Where((global::System.Reflection.FieldInfo field) => field.Name.ToLower().EndsWith("value")).ToArray();
+            FieldInfo[] envs = fields.Where((FieldInfo field) => field.Name.ToLower().EndsWith("env")).ToArray();
+            FieldInfo[] values = fields.Where((FieldInfo field) => field.Name.ToLower().EndsWith("value")).ToArray();
 
             for (int i = 0; i < data.Keys.Length; i++)
             {
@@ -146,7 +146,7 @@ namespace VVSDirectUI
                         // Finds the VALUE field paired with the matched ENV field by stripping ENV
                         // from its name and appending value, compared case-insensitively;
                         // HDTEXTENV pairs with HDTEXTVALUE.
-                        var value = values.Where((FieldInfo ifield) => ifield.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")).SingleOrDefault();
+                        var valueField = values.Where((FieldInfo ifield) => ifield.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")).SingleOrDefault();
 
                         try
                         {
@@ -154,11 +154,11 @@ namespace VVSDirectUI
                             // or False, in any letter case; every other key is stored as a string.
                             if (Convert.ToString(field.GetValue(to)).ToUpper() == "RADIOROTATEON" || Convert.ToString(field.GetValue(to)).ToUpper() == "RADIOROTATEOFF")
                             {
-                                value.SetValue(to, bool.Parse(setValue));
+                                valueField.SetValue(to, bool.Parse(setValue));
                             }
                             else
                             {
-                                value.SetValue(to, setValue);
+                                valueField.SetValue(to, setValue);
                             }
                         }
                         catch (Exception ex) { MessageBox.Show("Error 135 " + ex.Message + " " + data.Keys[i] + " " + ex.StackTrace, GblVal.productname); }
@@ -191,9 +191,6 @@ namespace VVSDirectUI
         private void SetBLTScaleFactor(object to, DataMap data, FieldInfo[] fields, FieldInfo[] values, XmlDocument xml)
         {
             String vltscalefactorvalue = data.GetStrParam("VLTSCALEFACTOR");
-            StringBuilder mScaleFactor = new StringBuilder();
-
-            mScaleFactor.Append(vltscalefactorvalue);
             if (GblVal.ParentModuleName.ToLower().Equals("acad"))
             {
                 DLLWraper.InvokeacedSetVar("LTSCALE", GblVal.ConvertToDouble(vltscalefactorvalue));
@@ -214,9 +211,6 @@ namespace VVSDirectUI
         private void SetBScaleFactor(object to, DataMap data, FieldInfo[] fields, FieldInfo[] values, XmlDocument xml)
         {
             String vscalefactorvalue = data.GetStrParam("VSCALEFACTOR");
-            StringBuilder mScaleFactor = new StringBuilder();
-
-            mScaleFactor.Append(vscalefactorvalue);
             if (GblVal.ParentModuleName.ToLower().Equals("acad"))
             {
                 DLLWraper.InvokeacedSetEnv("VSCALEFACTOR", vscalefactorvalue);
