@@ -67,8 +67,8 @@ namespace MyNamespace
             }
             if (i >= 250)
             {
-                byte g = (byte)(51 + (i - 250) * 41);
-                return Color.FromRgb(g, g, g);
+                byte grey = (byte)(51 + (i - 250) * 41);
+                return Color.FromRgb(grey, grey, grey);
             }
             // 10-249: 24 hues 15 degrees apart, ten shades each; odd shades are paler.
             double h = ((i - 10) / 10) * 15.0;
@@ -76,14 +76,14 @@ namespace MyNamespace
             double v = new[] { 1.0, 0.65, 0.5, 0.3, 0.15 }[k / 2];
             double s = k % 2 == 0 ? 1.0 : 0.5;
             double c = v * s, x = c * (1 - Math.Abs((h / 60.0) % 2 - 1)), m = v - c;
-            double r = 0, gr = 0, b = 0;
-            if (h < 60) { r = c; gr = x; }
-            else if (h < 120) { r = x; gr = c; }
-            else if (h < 180) { gr = c; b = x; }
-            else if (h < 240) { gr = x; b = c; }
+            double r = 0, g = 0, b = 0;
+            if (h < 60) { r = c; g = x; }
+            else if (h < 120) { r = x; g = c; }
+            else if (h < 180) { g = c; b = x; }
+            else if (h < 240) { g = x; b = c; }
             else if (h < 300) { r = x; b = c; }
             else { r = c; b = x; }
-            return Color.FromRgb((byte)((r + m) * 255), (byte)((gr + m) * 255), (byte)((b + m) * 255));
+            return Color.FromRgb((byte)((r + m) * 255), (byte)((g + m) * 255), (byte)((b + m) * 255));
         }
     }
 
